@@ -440,7 +440,7 @@ namespace F1
 
       public void ShowRace (main frm)
       {
-         race frmRace = new race();
+         raceinfo frmRace = new raceinfo();
          frmRace.frmMain = frm;
          frmRace.ShowDialog();
       }
@@ -485,7 +485,17 @@ namespace F1
       {
          if ( e.KeyCode == Keys.Left ) { CircuitBackward();UpdateForm() ; }
          if ( e.KeyCode == Keys.Right ) { CircuitForward();UpdateForm(); }
-         if ( e.KeyCode == Keys.Enter) ShowRace(this);
+         if ( e.KeyCode == Keys.Enter) btnInfo_Click(sender, e);
+      }
+
+      /// <summary>
+      /// Left, Right and Enter go on to Form1_KeyDown instead of moving the focus between the
+      /// buttons or clicking the focused one.
+      /// </summary>
+      protected override bool ProcessDialogKey(Keys keyData)
+      {
+         if ((keyData == Keys.Left) || (keyData == Keys.Right) || (keyData == Keys.Enter)) return false;
+         return base.ProcessDialogKey(keyData);
       }
 
       private void btnRace_Click(object sender, System.EventArgs e)
@@ -783,8 +793,8 @@ namespace F1
          {
             RegistryKey myReg = Registry.LocalMachine.CreateSubKey(@"Software\TaldeTo\F1 2008\"+(i+1));
             
-            if (finished[i]) myReg.SetValue("finshed",1);
-            else myReg.SetValue("finshed",0);
+            if (finished[i]) myReg.SetValue("finished",1);
+            else myReg.SetValue("finished",0);
             myReg.SetValue("pole",poles[i]);
             // This writes the same 8-value comma format that LoadResults parses.
             myReg.SetValue("race",results[i,0]+","+results[i,1]+","+results[i,2]+","+results[i,3]+

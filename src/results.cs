@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -71,6 +72,9 @@ namespace F1
 			if (frmMain.finished[nCircuit] == false) {
 				// Item i of each combo box must be driver row i, because StoreResults saves
 				// SelectedIndex directly as the driver row.
+				pos1.Items.Clear(); pos2.Items.Clear(); pos3.Items.Clear();
+				pos4.Items.Clear(); pos5.Items.Clear(); pos6.Items.Clear();
+				pos7.Items.Clear(); pos8.Items.Clear(); pole.Items.Clear();
 				for (int nDriver = 0; nDriver < frmMain.NR_DRIVERS; nDriver++) {
 					pos1.Items.Add( frmMain.driver[nDriver,0]);
 					pos2.Items.Add( frmMain.driver[nDriver,0]);
@@ -548,6 +552,43 @@ namespace F1
 		this.Width = width;
 		this.TextAlign = align;
 		this.ascending = asc;
+		}
+	}
+
+	/// <summary>
+	/// Holds a list item and the column that main.SortColumn sorts it by.
+	/// </summary>
+	public class SortWrapper
+	{
+		public ListViewItem sortItem;
+		public int sortColumn;
+
+		public SortWrapper(ListViewItem item, int column)
+		{
+		this.sortItem = item;
+		this.sortColumn = column;
+		}
+
+		/// <summary>
+		/// Orders two wrappers by the text of their column, reversed when not ascending.
+		/// </summary>
+		public class SortComparer : IComparer
+		{
+			bool ascending;
+
+			public SortComparer(bool asc)
+			{
+			this.ascending = asc;
+			}
+
+			public int Compare(object x, object y)
+			{
+				SortWrapper xItem = (SortWrapper)x;
+				SortWrapper yItem = (SortWrapper)y;
+				int nOrder = String.Compare(xItem.sortItem.SubItems[xItem.sortColumn].Text,
+					yItem.sortItem.SubItems[yItem.sortColumn].Text);
+				return ascending ? nOrder : -nOrder;
+			}
 		}
 	}
 
