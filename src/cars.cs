@@ -85,7 +85,7 @@ namespace F1
             this.columnHeader3.Text = " Team";
             this.columnHeader3.Width = 92;
             // 
-            // drivers
+            // cars
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;

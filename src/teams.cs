@@ -79,7 +79,7 @@ namespace F1
             this.columnHeader2.Text = " Engine";
             this.columnHeader2.Width = 114;
             // 
-            // drivers
+            // teams
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
