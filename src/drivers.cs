@@ -148,9 +148,10 @@ namespace F1
 			if (lv1.FocusedItem != null) {
 				int nDriver = 1;
 
-				// The driver is found by surname, and the first matching row wins. If no row
-				// matches, nDriver ends at NR_DRIVERS + 1 and no dialog opens.
-				while ((nDriver <= frmMain.NR_DRIVERS) && (frmMain.driver[nDriver,0] != lv1.FocusedItem.Text)) {
+				// The driver is found by surname and first name. If no row matches, nDriver ends
+				// at NR_DRIVERS + 1 and no dialog opens.
+				while ((nDriver <= frmMain.NR_DRIVERS) && ((frmMain.driver[nDriver,0] != lv1.FocusedItem.Text)
+					|| (frmMain.driver[nDriver,2] != lv1.FocusedItem.SubItems[1].Text))) {
 					nDriver++;
 				}
 
@@ -159,6 +160,7 @@ namespace F1
 					basisForm.nDriver = nDriver;
 					basisForm.frmMain = frmMain;
 					basisForm.ShowDialog();
+					basisForm.Dispose();
 				}
 			}
 		}

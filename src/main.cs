@@ -649,6 +649,7 @@ namespace F1
              }
                else 
             {
+               Resp.Close();
                MessageBox.Show("F1 has received incorrect data.\nRace results are NOT updated","Update ERROR");  
              }
          
@@ -741,9 +742,8 @@ namespace F1
 		         if (myReg.GetValue("pole")!=null)
 		         {
 			        dwValue = (int) myReg.GetValue("pole");
-			        // A stored pole is accepted only in 0..NR_DRIVERS-1. Otherwise poles[i] stays
-			        // 0.
-			        if ((dwValue >= 0) && (dwValue<NR_DRIVERS))
+			        // A stored pole is accepted only in 0..NR_DRIVERS. Otherwise poles[i] stays 0.
+			        if ((dwValue >= 0) && (dwValue<=NR_DRIVERS))
 			        {
 				       poles[i] = dwValue; 
                     }
@@ -767,7 +767,7 @@ namespace F1
                     for (int k=0; k<8; k++) 
                     {  
 			           dwValue = short.Parse(myArray.GetValue(k).ToString()); 
-                       if ((dwValue >= 0) && (dwValue<NR_DRIVERS)) results[i,k] = dwValue; 
+                       if ((dwValue >= 0) && (dwValue<=NR_DRIVERS)) results[i,k] = dwValue; 
                     }
 		          }
 		         }
@@ -799,6 +799,7 @@ namespace F1
             // This writes the same 8-value comma format that LoadResults parses.
             myReg.SetValue("race",results[i,0]+","+results[i,1]+","+results[i,2]+","+results[i,3]+
                ","+results[i,4]+","+results[i,5]+","+results[i,6]+","+results[i,7]);
+            myReg.Close();
          }
 
       }
@@ -807,8 +808,9 @@ namespace F1
 
       private void main_Closing(object sender, System.ComponentModel.CancelEventArgs e)
       {
-         // Results are written on every close, so downloaded data survives a restart.
-         SaveResults();
+         // Results are written on every close. Where the registry can't be written, as for a user
+         // without rights to HKLM, they are not saved and the program still closes.
+         try { SaveResults(); } catch { }
       }
 
    }

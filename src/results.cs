@@ -70,12 +70,12 @@ namespace F1
 			// An unfinished race is shown with editable combo boxes; a finished one with read-only
 			// labels at the same positions.
 			if (frmMain.finished[nCircuit] == false) {
-				// Item i of each combo box must be driver row i, because StoreResults saves
-				// SelectedIndex directly as the driver row.
+				// Item i of each combo box must be driver row i, because StoreResults saves the
+				// index of the item that matches the box's text directly as the driver row.
 				pos1.Items.Clear(); pos2.Items.Clear(); pos3.Items.Clear();
 				pos4.Items.Clear(); pos5.Items.Clear(); pos6.Items.Clear();
 				pos7.Items.Clear(); pos8.Items.Clear(); pole.Items.Clear();
-				for (int nDriver = 0; nDriver < frmMain.NR_DRIVERS; nDriver++) {
+				for (int nDriver = 0; nDriver <= frmMain.NR_DRIVERS; nDriver++) {
 					pos1.Items.Add( frmMain.driver[nDriver,0]);
 					pos2.Items.Add( frmMain.driver[nDriver,0]);
 					pos3.Items.Add( frmMain.driver[nDriver,0]);
@@ -186,21 +186,22 @@ namespace F1
 
 		/// <summary>
 		/// Writes the edited places and pole back to frmMain for the current race, but only while
-		/// the combo boxes are visible.
+		/// the combo boxes are visible. A chosen or typed name that matches no driver is stored as
+		/// 0, no driver.
 		/// </summary>
 		private void StoreResults()
 		{
 			if (pos1.Visible == true) {
-				frmMain.results[frmMain.nCircuitNr-1,0]          = pos1.SelectedIndex;
-				frmMain.results[frmMain.nCircuitNr-1,1]          = pos2.SelectedIndex;
-				frmMain.results[frmMain.nCircuitNr-1,2]          = pos3.SelectedIndex;
-				frmMain.results[frmMain.nCircuitNr-1,3]          = pos4.SelectedIndex;
-				frmMain.results[frmMain.nCircuitNr-1,4]          = pos5.SelectedIndex;
-				frmMain.results[frmMain.nCircuitNr-1,5]          = pos6.SelectedIndex;
-				frmMain.results[frmMain.nCircuitNr-1,6]          = pos7.SelectedIndex;
-				frmMain.results[frmMain.nCircuitNr-1,7]          = pos8.SelectedIndex;
+				frmMain.results[frmMain.nCircuitNr-1,0]          = Math.Max(pos1.FindStringExact(pos1.Text), 0);
+				frmMain.results[frmMain.nCircuitNr-1,1]          = Math.Max(pos2.FindStringExact(pos2.Text), 0);
+				frmMain.results[frmMain.nCircuitNr-1,2]          = Math.Max(pos3.FindStringExact(pos3.Text), 0);
+				frmMain.results[frmMain.nCircuitNr-1,3]          = Math.Max(pos4.FindStringExact(pos4.Text), 0);
+				frmMain.results[frmMain.nCircuitNr-1,4]          = Math.Max(pos5.FindStringExact(pos5.Text), 0);
+				frmMain.results[frmMain.nCircuitNr-1,5]          = Math.Max(pos6.FindStringExact(pos6.Text), 0);
+				frmMain.results[frmMain.nCircuitNr-1,6]          = Math.Max(pos7.FindStringExact(pos7.Text), 0);
+				frmMain.results[frmMain.nCircuitNr-1,7]          = Math.Max(pos8.FindStringExact(pos8.Text), 0);
 
-				frmMain.poles[frmMain.nCircuitNr-1]             = pole.SelectedIndex;
+				frmMain.poles[frmMain.nCircuitNr-1]             = Math.Max(pole.FindStringExact(pole.Text), 0);
 			}
 		}
 

@@ -51,15 +51,17 @@ namespace F1.Tests
 					Ui.Dialog<results>(() => Ui.Get<MenuItem>(r, "menuItem2").PerformClick(), res => {
 						ComboBox pos1 = Ui.Get<ComboBox>(res, "pos1");
 						Assert.True(pos1.Visible);
-						Assert.Equal(m.NR_DRIVERS, pos1.Items.Count);
+						Assert.Equal(m.NR_DRIVERS + 1, pos1.Items.Count);
 						Assert.Equal("Hamilton", pos1.Text);
 						pos1.SelectedIndex = 13;
+						// A typed name that matches no driver is stored as no driver.
+						Ui.Get<ComboBox>(res, "pos3").Text = "Hamiltn";
 
 						// Right stores race 17 and steps to race 18, whose lists hold each driver once.
 						Ui.Call(res, "results_KeyDown", res, new KeyEventArgs(Keys.Right));
 						Assert.Equal(18, m.nCircuitNr);
-						Assert.Equal(m.NR_DRIVERS, pos1.Items.Count);
-						Assert.Equal(m.NR_DRIVERS, Ui.Get<ComboBox>(res, "pole").Items.Count);
+						Assert.Equal(m.NR_DRIVERS + 1, pos1.Items.Count);
+						Assert.Equal(m.NR_DRIVERS + 1, Ui.Get<ComboBox>(res, "pole").Items.Count);
 						Assert.Equal("Massa", pos1.Text);
 						pos1.SelectedIndex = 9;
 						Ui.Get<ComboBox>(res, "pole").SelectedIndex = 12;
@@ -70,6 +72,7 @@ namespace F1.Tests
 				});
 				Assert.Equal(13, m.results[16,0]);
 				Assert.Equal(13, m.results[16,1]);
+				Assert.Equal(0, m.results[16,2]);
 				Assert.Equal(9, m.poles[16]);
 				Assert.Equal(9, m.results[17,0]);
 				Assert.Equal(1, m.results[17,1]);
@@ -98,6 +101,7 @@ namespace F1.Tests
 		public void DriversAreSortedByColumnAndOpenTheirDetail()
 		{
 			using (main m = Ui.NewMain()) {
+				m.driver[37,0] = "Rosberg";
 				Ui.Dialog<drivers>(() => m.ShowDrivers(m), d => {
 					string[] rows = Ui.Rows(d);
 					Assert.Equal(39, rows.Length);
@@ -110,6 +114,12 @@ namespace F1.Tests
 					Assert.Equal("Sutil|Adrian", Ui.Rows(d)[0]);
 					Ui.Call(d, "listView1_ColumnClick", null, new ColumnClickEventArgs(1));
 					Assert.Equal("Liuzzi|Vitantonio", Ui.Rows(d)[0]);
+
+					// Of two drivers with one surname, the activated row opens its own driver.
+					ListView lv = Ui.Get<ListView>(d, "listView1");
+					lv.FocusedItem = lv.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "James");
+					Ui.Dialog<driverinfo>(() => Ui.Call(d, "listView1_ItemActivate", lv, EventArgs.Empty),
+						di => Assert.Equal("James Rosberg", Ui.Get<Label>(di, "label1").Text));
 
 					Ui.Dialog<driverinfo>(() => Ui.Activate(d, "Hamilton"), di => {
 						Assert.Equal("Lewis Hamilton", Ui.Get<Label>(di, "label1").Text);
