@@ -116,9 +116,7 @@ namespace F1.Tests
 					Assert.Equal("Liuzzi|Vitantonio", Ui.Rows(d)[0]);
 
 					// Of two drivers with one surname, the activated row opens its own driver.
-					ListView lv = Ui.Get<ListView>(d, "listView1");
-					lv.FocusedItem = lv.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "James");
-					Ui.Dialog<driverinfo>(() => Ui.Call(d, "listView1_ItemActivate", lv, EventArgs.Empty),
+					Ui.Dialog<driverinfo>(() => Ui.Activate(d, "James", 1),
 						di => Assert.Equal("James Rosberg", Ui.Get<Label>(di, "label1").Text));
 
 					Ui.Dialog<driverinfo>(() => Ui.Activate(d, "Hamilton"), di => {

@@ -82,11 +82,12 @@ namespace F1.Tests
 				.Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
 		}
 
-		/// <summary>Activates the list row whose first column is text, as a click on it does.</summary>
-		public static void Activate(Form form, string text)
+		/// <summary>Activates the list row whose column (the first by default) is text, as a click on
+		/// it does.</summary>
+		public static void Activate(Form form, string text, int column = 0)
 		{
 			ListView lv = Get<ListView>(form, "listView1");
-			lv.FocusedItem = lv.Items.Cast<ListViewItem>().First(i => i.Text == text);
+			lv.FocusedItem = lv.Items.Cast<ListViewItem>().First(i => i.SubItems[column].Text == text);
 			Call(form, "listView1_ItemActivate", lv, EventArgs.Empty);
 		}
 
