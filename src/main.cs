@@ -223,7 +223,7 @@ namespace F1
       /// <summary>
       /// Row 0 is blank, so teams are numbered 1..11.
       /// </summary>
-      public string[,] team = new string[12,8]
+      public string[,] team = new string[cNR_OF_TEAMS + 1,8]
       {
          {"","","","","","","","0"}, 
          {"Ferrari","Ferrari V8 056","Italy", "21 May 1950","www.ferrari.it","Shell", "Stefano Domenicali" ,"3"},       // #1
@@ -399,7 +399,7 @@ namespace F1
       {
          // Stepping back from race 1, or from the calendar view, wraps to the last race.
          if (nCircuitNr <= 1 )
-            nCircuitNr = (int) NR_OF_CIRCUITS;
+            nCircuitNr = NR_OF_CIRCUITS;
          else
             nCircuitNr--;
       }
